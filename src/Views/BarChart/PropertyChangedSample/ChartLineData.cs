@@ -1,0 +1,54 @@
+using System.ComponentModel;
+
+namespace PropertyChangedSample
+{
+    public class ChartLineData : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private int yValue = 0;
+        private double xValue = 0.0;
+
+        public double Xvalue
+        {
+            get
+            {
+                return xValue;
+            }
+            set
+            {
+                if (xValue != value)
+                {
+                    xValue = value;
+                    
+                }
+            }
+        }
+
+        public int Yvalue
+        {
+            get
+            {
+                return yValue;
+            }
+            set
+            {
+                if (yValue != value)
+                {
+                    yValue = value;
+                    
+                }
+            }
+        }
+
+        protected void OnPropertyChanged(string name)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(name));
+            }
+        }
+
+    }
+}
