@@ -20,7 +20,7 @@ namespace PropertyChangedSample
                 if (xValue != value)
                 {
                     xValue = value;
-                    
+                    OnPropertyChanged("Xvalue");
                 }
             }
         }
@@ -36,7 +36,7 @@ namespace PropertyChangedSample
                 if (yValue != value)
                 {
                     yValue = value;
-                    
+                    OnPropertyChanged("Yvalue");
                 }
             }
         }

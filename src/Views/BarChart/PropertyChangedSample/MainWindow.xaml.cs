@@ -71,6 +71,7 @@ namespace PropertyChangedSample
                     ScatterLineSeries sls = new ScatterLineSeries();
                     sls.XAxis = XAxis;
                     sls.YAxis = YAxis;
+                    sls.Legend = xmLegend;
                     sls.MarkerType = MarkerType.Triangle;
                     sls.XMemberPath = "Xvalue";
                     sls.YMemberPath = "Yvalue";
