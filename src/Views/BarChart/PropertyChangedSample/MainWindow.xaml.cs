@@ -77,7 +77,7 @@ namespace PropertyChangedSample
                     sls.YMemberPath = "Yvalue";
                     List<ChartLineData> DataList = new List<ChartLineData>();
 
-                    int noOfPoints = Convert.ToInt32(txtNoOfPOints.Text);
+                    int noOfPoints = Convert.ToInt32(txtNoOfPoints.Text);
                     for (int l = k; l < noOfPoints; l++)
                     {
 
