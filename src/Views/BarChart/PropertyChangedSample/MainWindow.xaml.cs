@@ -16,8 +16,8 @@ namespace PropertyChangedSample
     public partial class MainWindow : Window
     {
         System.Timers.Timer myTimer;
-        BackgroundWorker bw = new BackgroundWorker();
-        BackgroundWorker bw1 = new BackgroundWorker();
+        BackgroundWorker pollingWorker = new BackgroundWorker();
+        BackgroundWorker loadWorker = new BackgroundWorker();
 
         public MainWindow()
         {
@@ -26,25 +26,25 @@ namespace PropertyChangedSample
             myTimer.Elapsed += new ElapsedEventHandler(myTimer_Elapsed);
             myTimer.Interval = 5000;
            
-            bw.DoWork += new DoWorkEventHandler(bw_DoWork);
-            bw1.DoWork += new DoWorkEventHandler(bw1_DoWork);
+            pollingWorker.DoWork += new DoWorkEventHandler(pollingWorker_DoWork);
+            loadWorker.DoWork += new DoWorkEventHandler(loadWorker_DoWork);
         }
 
-        void bw1_DoWork(object sender, DoWorkEventArgs e)
+        void loadWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             this.Dispatcher.Invoke(new Action(() => this.LoadFirstTime()));    
         }
 
-        void bw_DoWork(object sender, DoWorkEventArgs e)
+        void pollingWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             this.Dispatcher.Invoke(new Action(() => this.RefreshGraphOnPolling())); 
         }
 
         private void myTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (!bw.IsBusy)
+            if (!pollingWorker.IsBusy)
             {
-                bw.RunWorkerAsync();
+                pollingWorker.RunWorkerAsync();
             }
             myTimer.Start();
         }
@@ -52,9 +52,9 @@ namespace PropertyChangedSample
      
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            if (!bw1.IsBusy)
+            if (!loadWorker.IsBusy)
             {
-                bw1.RunWorkerAsync();
+                loadWorker.RunWorkerAsync();
             }
         }
 
